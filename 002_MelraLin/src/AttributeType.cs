@@ -1,0 +1,9 @@
+namespace MelraLin
+{
+    public enum AttributeType
+    {
+        String,
+        Integer,
+        Time
+    }
+}

@@ -1,0 +1,7 @@
+namespace MelraLin
+{
+    public enum Language
+    {
+        English
+    }
+}

@@ -1,0 +1,10 @@
+namespace MelraLin
+{
+    using System.Runtime.InteropServices;
+
+    public struct Query2
+    {
+        [MarshalAs(UnmanagedType.LPWStr)]
+        public string QueryText;
+    }
+}
