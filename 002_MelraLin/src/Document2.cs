@@ -3,7 +3,6 @@ namespace MelraLin
     using System.Runtime.InteropServices;
 
     [Guid("EED73F84-E09E-4BFC-A424-3DA7B7B9D934")]
-    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface Document2 : IDocument
     {

@@ -2,9 +2,6 @@ namespace MelraLin
 {
     using System.Runtime.InteropServices;
 
-    /// <summary>
-    /// A search filter that the engine loads: it decides which documents pass in a filter context.
-    /// </summary>
     [Guid("5CD3CEF8-6F0C-4CC7-9B8F-00CB876E813C")]
     [ComImport]
     public interface ISearchFilter

@@ -1,8 +1,5 @@
 namespace MelraLin
 {
-    /// <summary>
-    /// Count is the number of hits in the page.
-    /// </summary>
     public struct QuerySearchResults
     {
         public int Count;

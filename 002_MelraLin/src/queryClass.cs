@@ -3,10 +3,6 @@ namespace MelraLin
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    /// <summary>
-    /// Runtime-callable wrapper for the COM query class; Search and GetWordData take the query it
-    /// creates.
-    /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("7061BEE4-D837-43A4-817A-FDE1DAD8FC6B")]
     [ClassInterface(ClassInterfaceType.None)]

@@ -1,4 +1,4 @@
-// Stand-in for ADODB, which no registry here serves: a recordset of rows, read back with GetString.
+// Stand-in for ADODB, which no registry here serves: rows with tab-joined fields, each ended by "\r".
 namespace ADODB
 {
     using System.Collections.Generic;
@@ -13,9 +13,6 @@ namespace ADODB
         string GetString();
     }
 
-    /// <summary>
-    /// Made from its rows, each row's fields already joined by tabs; GetString ends each row with "\r".
-    /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     public class Recordset : Recordset21
