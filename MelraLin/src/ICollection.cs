@@ -38,7 +38,7 @@ namespace MelraLin
 
         [DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        SearchResults Search([In, MarshalAs(UnmanagedType.Interface)] query query, [In] int startNumber, [In] int numResutls);
+        SearchResults Search([In, MarshalAs(UnmanagedType.Interface)] query query, [In] int startNumber, [In] int numResults);
 
         [DispId(11)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -82,7 +82,7 @@ namespace MelraLin
         void GetWordData([In, MarshalAs(UnmanagedType.Interface)] query query, [In, MarshalAs(UnmanagedType.BStr)] string url, out string[] QueryWords, out WordDataPair[] data, out byte[] dataBuffer);
 
         [DispId(0x20)]
-        QuerySearchResults Search2([In] ref Query2 query, [In] int startNumber, [In] int numResutls);
+        QuerySearchResults Search2([In] ref Query2 query, [In] int startNumber, [In] int numResults);
 
         [DispId(0x22)]
         void MergeCollection([In, MarshalAs(UnmanagedType.BStr)] string collectionPath);
@@ -111,7 +111,7 @@ namespace MelraLin
         Recordset21 GetAttribute([In, MarshalAs(UnmanagedType.BStr)] string Name);
 
         [DispId(0x31)]
-        int BuildCollectionDelta(DateTime lastDocumentModificatinTime, [MarshalAs(UnmanagedType.BStr)] string deltaFile);
+        int BuildCollectionDelta(DateTime lastDocumentModificationTime, [MarshalAs(UnmanagedType.BStr)] string deltaFile);
 
         [DispId(50)]
         void ApplyCollectionDelta([MarshalAs(UnmanagedType.BStr)] string deltaFile);

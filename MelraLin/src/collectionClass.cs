@@ -51,12 +51,11 @@ namespace MelraLin
         public virtual extern void DeleteCrawler([In, MarshalAs(UnmanagedType.BStr)] string Name);
 
         /// <summary>
-        /// startNumber and numResutls select a page of the results; the names stay as spelled
-        /// because they mirror the COM signature.
+        /// startNumber and numResults select a page of the results.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern SearchResults Search([In, MarshalAs(UnmanagedType.Interface)] query query, [In] int startNumber, [In] int numResutls);
+        public virtual extern SearchResults Search([In, MarshalAs(UnmanagedType.Interface)] query query, [In] int startNumber, [In] int numResults);
 
         [DispId(11)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -130,7 +129,7 @@ namespace MelraLin
         /// </summary>
         [DispId(0x20)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern QuerySearchResults Search2([In] ref Query2 query, [In] int startNumber, [In] int numResutls);
+        public virtual extern QuerySearchResults Search2([In] ref Query2 query, [In] int startNumber, [In] int numResults);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x22)]
         public virtual extern void MergeCollection([In, MarshalAs(UnmanagedType.BStr)] string collectionPath);
@@ -171,7 +170,7 @@ namespace MelraLin
         /// ApplyCollectionDelta takes on another collection.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x31)]
-        public virtual extern int BuildCollectionDelta(DateTime lastDocumentModificatinTime, [MarshalAs(UnmanagedType.BStr)] string deltaFile);
+        public virtual extern int BuildCollectionDelta(DateTime lastDocumentModificationTime, [MarshalAs(UnmanagedType.BStr)] string deltaFile);
 
         [DispId(50)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -138,7 +138,7 @@ namespace MelraLinServer
 
         public void DeleteCrawler(string Name) => crawlers.RemoveAll(c => c.Name == Name);
 
-        public SearchResults Search(query query, int startNumber, int numResutls) => new Results(Hits(query.QueryText, startNumber, numResutls));
+        public SearchResults Search(query query, int startNumber, int numResults) => new Results(Hits(query.QueryText, startNumber, numResults));
 
         public Recordset21 GetAllAttributes() => new Recordset(attributes);
 
@@ -175,8 +175,8 @@ namespace MelraLinServer
             dataBuffer = Encoding.UTF8.GetBytes(text);
         }
 
-        public QuerySearchResults Search2(ref Query2 query, int startNumber, int numResutls) =>
-            new QuerySearchResults { Count = Hits(query.QueryText, startNumber, numResutls).Count() };
+        public QuerySearchResults Search2(ref Query2 query, int startNumber, int numResults) =>
+            new QuerySearchResults { Count = Hits(query.QueryText, startNumber, numResults).Count() };
 
         public void MergeCollection(string collectionPath) => Calls.Add($"MergeCollection({collectionPath})");
 
@@ -195,7 +195,7 @@ namespace MelraLinServer
 
         public Recordset21 GetAttribute(string Name) => new Recordset(attributes.Where(row => row.StartsWith(Name + "\t")));
 
-        public int BuildCollectionDelta(DateTime lastDocumentModificatinTime, string deltaFile)
+        public int BuildCollectionDelta(DateTime lastDocumentModificationTime, string deltaFile)
         {
             File.WriteAllLines(deltaFile, Documents.Select(d => d.Url));
             return Documents.Count;
@@ -220,8 +220,8 @@ namespace MelraLinServer
 
         Document Find(string url) => Documents.First(d => d.Url == url);
 
-        IEnumerable<string> Hits(string text, int startNumber, int numResutls) =>
-            Documents.Where(d => d.Shares(text)).Skip(startNumber).Take(numResutls).Select(d => d.Url);
+        IEnumerable<string> Hits(string text, int startNumber, int numResults) =>
+            Documents.Where(d => d.Shares(text)).Skip(startNumber).Take(numResults).Select(d => d.Url);
 
         IEnumerable<string> Related(Document document) => Documents.Where(d => d != document && d.Shares(document.Text)).Select(d => d.Url);
     }
